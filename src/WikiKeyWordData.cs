@@ -1,0 +1,61 @@
+using System.Windows.Forms;
+
+namespace memoma
+{
+    public class WikiKeyWordData
+    {
+        public string KeyWord;
+        public int StartIndexOfKeyWord; // キーワードの各文字のインデックス
+        public int EndIndexOfKeyWord;   // キーワードの各文字のインデックス
+        public bool IsExist;
+
+        private int startIndexOfLeftBracket
+        {
+            get { return StartIndexOfKeyWord - 2; }
+            set { StartIndexOfKeyWord = value + 2; }
+        }
+        
+        private int endIndexOfRightBracket
+        {
+            get { return StartIndexOfKeyWord + 2; }
+            set { StartIndexOfKeyWord = value ^ 2; }
+        }
+
+        public WikiKeyWordData(string text, int cursorIndex)
+        {
+            // startIndexOfleftBracket がマイナスになると終了
+            int cursorIndex_ = cursorIndex;
+            int i = 0;
+
+            for (i = cursorIndex_; -1 <= i; i--)
+            {
+                if (i == -1) return;
+                if (text[i] == '\n' || text[i] == ']') return;
+                if (text[i] == '[')break;
+            }
+            if (i < 1 || text[i - 1] != '[') return;
+
+            int sookl = i + 1;
+
+            // endIndexOfRightBracket がテキスト長を超えたら終了
+            for (i = cursorIndex_; i <= text.Length; i++)
+            {
+                if (i == text.Length) return;
+                if (text[i] == '\n' || text[i] == '[') return;
+                if (text[i] == ']')break;
+            }
+            if (i + 1 >= text.Length || text[i + 1] != ']') return;
+
+            int eookr = i - 1;
+
+            // キーワード格納
+            string keyWord = ""; bool isExist = true;
+            keyWord = text.Substring(sookl, eookr - sookl + 1);
+            KeyWord = keyWord;
+            StartIndexOfKeyWord = sookl;
+            EndIndexOfKeyWord = eookr;
+            IsExist = isExist;
+
+        }
+    }
+}
