@@ -374,7 +374,7 @@ namespace memoma
         void tabRTBEX1_MemoToListRequest(object sender, MemoEventArgs e)
         {
             if (tabList1.TabCount > 0 && tabList1.SelectedTab != null &&
-                tabList1.SelectedTabPageList.TabType == ListTabType.NORMER)
+                tabList1.SelectedTabPageList.TabType == TabPageList.TabPageListType.Editor)
             {
                 tabList1.SelectedTabPageList.AddMemo(e.memo);
             }

@@ -69,7 +69,7 @@ namespace memoma
             this.Columns.Add(lengthPart);
             
             lastWriteTimePart = new ColumnHeader();
-            lastWriteTimePart.Width = -2;
+            lastWriteTimePart.Width = -1;
             lastWriteTimePart.Text = "更新日時";
             this.Columns.Add(lastWriteTimePart);
 
@@ -419,7 +419,7 @@ namespace memoma
 
         public void AutoResizeColumnEX()
         {
-            AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
+            AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
         }
     }
 

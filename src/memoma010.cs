@@ -532,7 +532,7 @@ namespace memoma {
 				return ;
 			}
 
-			if( tabList1.SelectedTabPageList.TabType != TabPageList.ListType.Editor ) {
+			if( tabList1.SelectedTabPageList.TabType != TabPageList.TabPageListType.Editor ) {
 				return ;
 			}
 
@@ -548,7 +548,7 @@ namespace memoma {
 
 			String str = "" ;
 			if( tabList1.TabCount > 0 && tabList1.SelectedTab != null && 
-				tabList1.SelectedTabPageList.TabType == TabPageList.ListType.Editor ) {
+				tabList1.SelectedTabPageList.TabType == TabPageList.TabPageListType.Editor ) {
 				str = tabList1.SelectedTabPageList.TabText + " " ;
 				Memo m = AddNewMemo( str ) ;
 				tabList1.AddMemoToSelectedTab( m ) ;
