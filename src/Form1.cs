@@ -499,7 +499,7 @@ namespace memoma
                         sr.Close();
 
                         Memo viewmodel = new Memo(loaded, Path.GetFileName(filename));
-                        viewmodel.LastWriteTime = File.GetLastAccessTime(Program.TextDataFolderPath + "\\" + viewmodel.FileName);
+                        viewmodel.LastWriteTime = File.GetLastWriteTime(Path.Combine(Program.TextDataFolderPath, viewmodel.FileName));
 
                         All.Add(viewmodel);
                         FilenameToMemo.Add(viewmodel.FileName, viewmodel);

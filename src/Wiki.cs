@@ -14,7 +14,7 @@ namespace memoma
     {
         public Form1 form1 = null;
         public Dictionary<string, Memo> Dic = null;
-        private string IniFileName = Program.IniDataFolderPath + @"\wiki.ini";
+        private string IniFileName = Path.Combine(Program.IniDataFolderPath, "wiki.ini");
         private ListViewEX listViewEX1;
         private System.ComponentModel.IContainer components;
 

@@ -21,7 +21,7 @@ namespace memoma
             {
                 throw new FieldAccessException("Folder Name is empty.");
             }
-            if (!Directory.Exists(IOtools.ExePath + @"\" + folderName))
+            if (!Directory.Exists(Path.Combine(IOtools.ExePath, folderName)))
             {
                 Directory.CreateDirectory(folderName);
             }
@@ -31,9 +31,9 @@ namespace memoma
             do
             {
                 nfp = IOtools.getYearMonthDateMinuteSecondMS();
-            } while (File.Exists(folderName+@"\"+nfp+@"."+extention));
+            } while (File.Exists(Path.Combine(folderName, nfp+@"."+extention)));
 
-            return(folderName+@"\"+nfp+@"."+extention);
+            return(Path.Combine(folderName, nfp+@"."+extention));
         }
         
         public static string getYearMonthDateMinuteSecondMS()

@@ -78,7 +78,7 @@ namespace memoma
 		/// </summary>
 		public string IniFileName {
 			get {
-				return Program.IniDataFolderPath + "\\" + "book.ini";
+				return Path.Combine(Program.IniDataFolderPath, "book.ini");
 			}
 		}
 

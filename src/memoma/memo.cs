@@ -92,7 +92,7 @@ namespace memoma
             if (!Directory.Exists(recycleFolderPath)) {
                 Directory.CreateDirectory(recycleFolderPath); // 削除済みテキストデータ用のディレクトリがない場合は作る
             }
-            File.Move(textFolderPath+"\\"+FileName, recycleFolderPath+"\\"+FileName);
+            File.Move(Path.Combine(textFolderPath, FileName), Path.Combine(recycleFolderPath, FileName));
             OnMemoFileDeletedEvent(this);
         }
 
@@ -107,7 +107,7 @@ namespace memoma
 
         internal Boolean OverWright(string textDataFolderPath)
         {
-            using (StreamReader sr = new StreamReader(textDataFolderPath + "\\" + FileName))
+            using (StreamReader sr = new StreamReader(Path.Combine(textDataFolderPath, FileName)))
             {
                 string oldtext = sr.ReadToEnd();
                 
@@ -117,13 +117,13 @@ namespace memoma
                 }
             }
 
-            using (StreamWriter stw = new StreamWriter(textDataFolderPath + "\\" + FileName))
+            using (StreamWriter stw = new StreamWriter(Path.Combine(textDataFolderPath, FileName)))
             {
                 stw.Write(Text);
                 stw.Flush();
                 stw.Close();
 
-                LastWriteTime = File.GetLastWriteTime(textDataFolderPath + "\\" + FileName);
+                LastWriteTime = File.GetLastWriteTime(Path.Combine(textDataFolderPath, FileName));
                 ListViewItemCache = null;
             }
             return true;
@@ -349,7 +349,7 @@ namespace memoma
             sw.Write(m.Text);
             sw.Flush();
             sw.Close();
-            m.LastWriteTime = File.GetLastAccessTime(filepath);
+            m.LastWriteTime = File.GetLastWriteTime(filepath);
         }
         
         

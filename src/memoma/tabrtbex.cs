@@ -88,7 +88,7 @@ namespace memoma
         }
 
 
-        public string filenamePickUp = Program.IniDataFolderPath + "\\editors.ini";
+        public string filenamePickUp = Path.Combine(Program.IniDataFolderPath, "editors.ini");
         private UStack<TabPageRTBEX> EditViewStack = new UStack<TabPageRTBEX>();
 
         

@@ -15,7 +15,7 @@ namespace memoma
         public TabPageList tabRecent;
         public Form1 form1;
         
-        private string IniFileName = Program.IniDataFolderPath + @"\lists.ini";
+        private string IniFileName = Path.Combine(Program.IniDataFolderPath, "lists.ini");
 
         #region イベント
         public event SelectedTabsListViewSelectedIndexChanged OnSelectedTabsListViewSelectedIndexChanged = delegate { };
