@@ -17,6 +17,22 @@ namespace memoma
             this.MouseClick += new MouseEventHandler(RichTextBoxEX_MouseClick);
         }
 
+        /// <summary>
+        /// Mono の RTF は最後の段落にも \par を付け、読み込むとそれが改行になる。
+        /// TabPageRTBEX の色付けは RTF を読み書きするので、そのたびに改行が増えないよう最後の \par を除く。
+        /// </summary>
+        public new string Rtf
+        {
+            get { return WithoutLastPar(base.Rtf); }
+            set { base.Rtf = WithoutLastPar(value); }
+        }
+
+        private static string WithoutLastPar(string rtf)
+        {
+            int i = rtf.LastIndexOf("\\par");
+            return (i < 0) ? rtf : rtf.Remove(i, 4);
+        }
+
         void RichTextBoxEX_MouseClick(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left && SelectionLength == 0)
