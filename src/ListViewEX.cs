@@ -342,7 +342,6 @@ namespace memoma
 
                 item.SubItems.Add(m.Text.Length.ToString());
                 item.SubItems.Add(m.LastWriteTime.ToString());
-                m.ListViewItemCache = item;
                 e.Item = item;
                 return;
             }
