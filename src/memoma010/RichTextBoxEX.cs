@@ -18,19 +18,16 @@ namespace memoma
         }
 
         /// <summary>
-        /// Mono の RTF は最後の段落にも \par を付け、読み込むとそれが改行になる。
-        /// TabPageRTBEX の色付けは RTF を読み書きするので、そのたびに改行が増えないよう最後の \par を除く。
+        /// Mono の RTF は日本語などの文字を正しく書き出せず、読み書きでテキストが壊れる。
+        /// TabPageRTBEX はこのエディタ自身 (R) で色を付けるので、同じ RTF の書き戻しは何もしない。
         /// </summary>
         public new string Rtf
         {
-            get { return WithoutLastPar(base.Rtf); }
-            set { base.Rtf = WithoutLastPar(value); }
-        }
-
-        private static string WithoutLastPar(string rtf)
-        {
-            int i = rtf.LastIndexOf("\\par");
-            return (i < 0) ? rtf : rtf.Remove(i, 4);
+            get { return base.Rtf; }
+            set
+            {
+                if (value != base.Rtf) base.Rtf = value;
+            }
         }
 
         void RichTextBoxEX_MouseClick(object sender, MouseEventArgs e)

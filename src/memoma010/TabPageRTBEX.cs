@@ -244,13 +244,13 @@ namespace memoma
             }
         }
 
-        RichTextBox R;
+        RichTextBoxEX R;
         public void SetWikiColorNoCondition() {
             TabNameUpdater();
             if (IsInWiki) {
                 if (richTextBoxEX.Text.Length == 0) return;
                 int i = richTextBoxEX.SelectionStart;
-                R = new RichTextBox();
+                R = richTextBoxEX;
                 R.Rtf = richTextBoxEX.Rtf;
                 if (R.Text.Length == 0 || R.Lines[0] != "{" + memo.WikiTitle + "}") {
                     if (R.Lines.Length == 1) {
@@ -280,7 +280,7 @@ namespace memoma
         }
         private void SetNonWikiColor() {
             int i = richTextBoxEX.SelectionStart;
-            R = new RichTextBox();
+            R = richTextBoxEX;
             R.Rtf = richTextBoxEX.Rtf;
             R.SelectAll();
             if (IsViewer) {
@@ -296,7 +296,7 @@ namespace memoma
         private void SetWikiWordColorAll() {
             int i = richTextBoxEX.SelectionStart;
 
-            R = new RichTextBox();
+            R = richTextBoxEX;
             foreach (string key in Program.WikiDic.Keys) SetWikiWordColorAll(key);
             
             richTextBoxEX.Select(i, 0);
