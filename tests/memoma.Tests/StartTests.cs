@@ -10,8 +10,11 @@ namespace memoma.Tests
         [Fact]
         public void StartLoadsEveryMemoAndTheEmptyRootNodeListsThem()
         {
-            using (Memoma app = new Memoma("first memo\nhello", "second memo").Start())
+            Memoma app = new Memoma("first memo\nhello", "second memo");
+            File.SetLastWriteTime(Path.Combine(app.Text, "memo0.txt"), new System.DateTime(2020, 1, 1));
+            using (app.Start())
             {
+                Assert.Equal(2020, app.MemoWith("first memo\nhello").LastWriteTime.Year);
                 Assert.Equal(new[] { "first memo\nhello", "second memo" }, Program.All.Memos.Select(m => m.Text).OrderBy(t => t));
 
                 app.Finder.SelectedNode = app.Finder.Nodes[0];
