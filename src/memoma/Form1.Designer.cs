@@ -456,6 +456,7 @@ namespace memoma {
             this.wikiジャンプToolStripMenuItem.Name = "wikiジャンプToolStripMenuItem";
             this.wikiジャンプToolStripMenuItem.Size = new System.Drawing.Size(354, 22);
             this.wikiジャンプToolStripMenuItem.Text = "Wiki ジャンプ";
+            this.wikiジャンプToolStripMenuItem.Click += new System.EventHandler(this.wikiジャンプToolStripMenuItem1_Click);
             // 
             // 選択テキストをタイトルにしてWikiメモにToolStripMenuItem
             // 
