@@ -553,6 +553,18 @@ namespace memoma
 		}
 
 		/// <summary>
+		/// Mono の TreeView は KeyDown の前に矢印キーで選択ノードを動かすので、Ctrl+矢印は先に処理する
+		/// </summary>
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			if (e.Control && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right)) {
+				TreeViewBook_KeyDown(this, e);
+				return;
+			}
+			base.OnKeyDown(e);
+		}
+
+		/// <summary>
 		/// キーが押された
 		/// </summary>
 		/// <param name="sender"></param>

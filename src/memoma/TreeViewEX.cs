@@ -20,7 +20,6 @@ namespace memoma
 
 		public TreeViewEX()
 		{
-			this.KeyDown += new KeyEventHandler(TreeViewEX_KeyDown);
 			this.AfterLabelEdit += new NodeLabelEditEventHandler(TreeViewEX_AfterLabelEdit);
 		}
 
@@ -281,9 +280,15 @@ namespace memoma
 		#endregion
 
 		/// <summary>
-		/// キーが押された
+		/// キーが押された (Mono の TreeView は KeyDown の前に矢印キーで選択を動かすので、その前に処理する)
 		/// </summary>
-		private void TreeViewEX_KeyDown(object sender, KeyEventArgs e)
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			TreeViewEX_KeyDown(e);
+			if (!e.Handled) base.OnKeyDown(e);
+		}
+
+		private void TreeViewEX_KeyDown(KeyEventArgs e)
 		{
 			if (!e.Control) return;
 			e.Handled = true;

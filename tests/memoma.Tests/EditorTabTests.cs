@@ -1,0 +1,42 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace memoma.Tests
+{
+    public class EditorTabTests
+    {
+        private static RichTextBox EditorOf(TabPageRTBEX tab)
+        {
+            return (RichTextBox)tab.Controls[0];
+        }
+
+        // ジョブ4: ロックしたタブは # が付いて閉じない。Ctrl+数字で選択テキストをその番号のタブ (なければ作る) に移す。日時挿入はキャレット位置
+        [Fact]
+        public void LockNumberedMoveAndInsertTime()
+        {
+            using (Memoma app = new Memoma("alpha beta").Start())
+            {
+                TabPageRTBEX tab = app.Editors.EditView(app.MemoWith("alpha beta"));
+                app.Click("選択メモをロック解除ToolStripMenuItem");
+                Assert.Equal("0: #alpha beta", tab.Text);
+                app.Click("メモのタブを閉じるToolStripMenuItem");
+                Assert.Contains(tab, app.Editors.TabPages.Cast<TabPageRTBEX>());
+
+                RichTextBox editor = EditorOf(tab);
+                editor.Select(6, 4);
+                Memoma.Press(editor, Keys.Control | Keys.D5);
+                Assert.Equal("alpha ", tab.memo.Text);
+                TabPageRTBEX five = app.Editors.TabPages.Cast<TabPageRTBEX>().Single(t => t.NumKey.Number == 5);
+                Assert.Equal("\nbeta\n", five.memo.Text);
+
+                app.Editors.SelectedTabPageRTBEX = tab;
+                editor.Select(0, 0);
+                app.Click("日時挿入ToolStripMenuItem");
+                Assert.StartsWith(DateTime.Now.Year + "_", tab.memo.Text);
+                Assert.EndsWith("alpha ", tab.memo.Text);
+            }
+        }
+    }
+}
