@@ -1,0 +1,97 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace memoma.Tests
+{
+    public class ListTests
+    {
+        private static ListViewEX ListOf(TabPageList tab)
+        {
+            return (ListViewEX)tab.Controls[0];
+        }
+
+        private static string[] Texts(TabPageList tab)
+        {
+            return tab.ListedMemoDB.Memos.Select(m => m.Text).OrderBy(t => t).ToArray();
+        }
+
+        // ジョブ6: 編集用タブを追加、Ctrl+数字で選択メモをその番号の編集タブへ移す、Ctrl+D で取り除く、ロック。lists.ini から戻る
+        [Fact]
+        public void EditorListTabsTakeMemosByNumberAndComeBackAfterARestart()
+        {
+            using (Memoma app = new Memoma("one", "two", "three").Start())
+            {
+                app.Click("編集用タブを追加ToolStripMenuItem");
+                TabPageList editTab = app.Lists.SelectedTabPageList;
+                Assert.Equal("編集 0: ", editTab.Text);
+
+                app.Finder.SelectedNode = app.Finder.Nodes[0];
+                TabPageList view = app.Lists.SelectedTabPageList;
+                Memoma.SelectRows(view, 0, 1, 2);
+                Memoma.Press(ListOf(view), Keys.Control | Keys.D0);
+                Assert.Equal(new[] { "one", "three", "two" }, Texts(editTab));
+                Assert.Equal(0, view.ListedMemoDB.Count);
+
+                app.Lists.SelectedTabPageList = editTab;
+                Memoma.SelectRows(editTab, 0);
+                Memoma.Press(ListOf(editTab), Keys.Control | Keys.D);
+                Assert.Equal(2, editTab.ListedMemoDB.Count);
+
+                app.Click("選択タブをロック解除するToolStripMenuItem");
+                Assert.Equal("#編集 0: ", editTab.Text);
+                string[] kept = Texts(editTab);
+
+                app.Restart();
+                TabPageList back = app.Lists.TabPages.Cast<TabPageList>().Single(t => t.TabType == TabPageList.TabPageListType.Editor);
+                Assert.Equal("#編集 0: ", back.Text);
+                Assert.Equal(kept, Texts(back));
+            }
+        }
+
+        // 文字数、更新日時の列をクリックするとその順に並ぶ (大きいものが上)
+        [Fact]
+        public void ColumnClickSortsByLengthAndByLastWriteTime()
+        {
+            Memoma app = new Memoma("medium", "a", "the longest memo");
+            System.IO.File.SetLastWriteTime(System.IO.Path.Combine(app.Text, "memo2.txt"), new System.DateTime(2001, 1, 1));
+            using (app.Start())
+            {
+                app.Finder.SelectedNode = app.Finder.Nodes[0];
+                TabPageList view = app.Lists.SelectedTabPageList;
+                MethodInfo click = typeof(ListView).GetMethod("OnColumnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                click.Invoke(ListOf(view), new object[] { new ColumnClickEventArgs(1) });
+                Memoma.SelectRows(view, 0);
+                Assert.Equal("the longest memo", view.SelectedMemoTop.Text);
+
+                click.Invoke(ListOf(view), new object[] { new ColumnClickEventArgs(2) });
+                Memoma.SelectRows(view, 2);
+                Assert.Equal("the longest memo", view.SelectedMemoTop.Text);
+            }
+        }
+
+        // ShortCutKey: 0-9 の番号と数字キー (テンキーも) の対応。番号なしは -1
+        [Fact]
+        public void ShortCutKeyMapsDigitsAndNumPadKeysToNumbers()
+        {
+            ShortCutKey key = new ShortCutKey();
+            Assert.Equal(-1, key.Number);
+            Assert.Equal("", key.Text);
+            Assert.Equal(Keys.None, key.Key);
+
+            key.Key = Keys.NumPad7;
+            Assert.Equal(7, key.Number);
+            Assert.Equal(Keys.D7, key.Key);
+            Assert.Equal("7", key.Text);
+
+            key.Text = "12";
+            Assert.Equal(-1, key.Number);
+            key.Text = "0";
+            Assert.Equal(Keys.D0, key.Key);
+            key.Key = Keys.A;
+            Assert.Equal("", key.Text);
+        }
+    }
+}
