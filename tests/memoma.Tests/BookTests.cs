@@ -7,11 +7,6 @@ namespace memoma.Tests
 {
     public class BookTests
     {
-        private static string Shape(TreeNodeCollection nodes)
-        {
-            return string.Join(",", nodes.Cast<TreeNode>().Select(n => n.Nodes.Count == 0 ? n.Text : n.Text + "(" + Shape(n.Nodes) + ")"));
-        }
-
         private static void Type(Memoma app, string text)
         {
             RichTextBox editor = (RichTextBox)app.Editors.SelectedTabPageRTBEX.Controls[0];
@@ -37,11 +32,11 @@ namespace memoma.Tests
                 book.SelectedNode = book.Nodes[0].Nodes[0];
                 app.Click("新規メモを選択ノードの次ノードに追加ToolStripMenuItem");
                 Type(app, "section two");
-                Assert.Equal("chapter one: a long (section,section two)", Shape(book.Nodes));
+                Assert.Equal("chapter one: a long (section,section two)", Memoma.Shape(book.Nodes));
                 Assert.True(File.Exists(Path.Combine(app.Ini, "book.ini")));
 
                 app.Restart();
-                Assert.Equal("chapter one: a long (section,section two)", Shape(app.Book.Nodes));
+                Assert.Equal("chapter one: a long (section,section two)", Memoma.Shape(app.Book.Nodes));
                 Assert.True(app.MemoWith("section").IsInBook);
             }
         }
@@ -64,8 +59,8 @@ namespace memoma.Tests
                 book.SelectedNode = book.Nodes[0].Nodes[0];
                 Show(view, app.MemoWith("grandchild"));
                 app.Click("メモをブックの選択ノードに登録toolStripMenuItem2");
-                Assert.Equal("top(child(grandchild))", Shape(book.Nodes));
-                Assert.StartsWith("■", ListOf(view).Items[0].Text);
+                Assert.Equal("top(child(grandchild))", Memoma.Shape(book.Nodes));
+                Assert.StartsWith("■", Memoma.ListOf(view).Items[0].Text);
 
                 app.Click("編集用タブを追加ToolStripMenuItem");
                 book.SelectedNode = book.Nodes[0].Nodes[0];
@@ -75,11 +70,11 @@ namespace memoma.Tests
                 book.SelectedNode = book.Nodes[0].Nodes[0].Nodes[0];
                 Memoma.Press(book, Keys.Control | Keys.Left);
                 Memoma.Press(book, Keys.Control | Keys.Up);
-                Assert.Equal("top(grandchild,child)", Shape(book.Nodes));
+                Assert.Equal("top(grandchild,child)", Memoma.Shape(book.Nodes));
 
                 dialogs.Answer(DialogResult.Yes);
                 app.Click("ブックノードを削除toolStripMenuItem1");
-                Assert.Equal("top(child)", Shape(book.Nodes));
+                Assert.Equal("top(child)", Memoma.Shape(book.Nodes));
                 Memo grandchild = app.MemoWith("grandchild");
                 Assert.False(grandchild.IsInBook);
                 Assert.Contains(grandchild, Program.All.Memos);
@@ -93,11 +88,6 @@ namespace memoma.Tests
             memos.Add(memo);
             tab.SetMemos(memos);
             Memoma.SelectRows(tab, 0);
-        }
-
-        private static ListViewEX ListOf(TabPageList tab)
-        {
-            return (ListViewEX)tab.Controls[0];
         }
 
         // book.ini: 葉ごとにルートからのファイル名を \ でつないだ1行。3段の木がそのまま戻る
@@ -114,7 +104,7 @@ namespace memoma.Tests
                 Assert.Equal(new[] { "memo0.txt\\memo1.txt\\memo2.txt", "memo0.txt\\memo3.txt" }, File.ReadAllLines(Path.Combine(app.Ini, "book.ini")));
 
                 app.Restart();
-                Assert.Equal("a(b(c),d)", Shape(app.Book.Nodes));
+                Assert.Equal("a(b(c),d)", Memoma.Shape(app.Book.Nodes));
             }
         }
     }

@@ -7,11 +7,6 @@ namespace memoma.Tests
 {
     public class EditorTabTests
     {
-        private static RichTextBox EditorOf(TabPageRTBEX tab)
-        {
-            return (RichTextBox)tab.Controls[0];
-        }
-
         // ジョブ4: ロックしたタブは # が付いて閉じない。Ctrl+数字で選択テキストをその番号のタブ (なければ作る) に移す。日時挿入はキャレット位置
         [Fact]
         public void LockNumberedMoveAndInsertTime()
@@ -24,7 +19,7 @@ namespace memoma.Tests
                 app.Click("メモのタブを閉じるToolStripMenuItem");
                 Assert.Contains(tab, app.Editors.TabPages.Cast<TabPageRTBEX>());
 
-                RichTextBox editor = EditorOf(tab);
+                RichTextBox editor = Memoma.EditorOf(tab);
                 editor.Select(6, 4);
                 Memoma.Press(editor, Keys.Control | Keys.D5);
                 Assert.Equal("alpha ", tab.memo.Text);

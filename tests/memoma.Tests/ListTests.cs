@@ -7,11 +7,6 @@ namespace memoma.Tests
 {
     public class ListTests
     {
-        private static ListViewEX ListOf(TabPageList tab)
-        {
-            return (ListViewEX)tab.Controls[0];
-        }
-
         private static string[] Texts(TabPageList tab)
         {
             return tab.ListedMemoDB.Memos.Select(m => m.Text).OrderBy(t => t).ToArray();
@@ -30,13 +25,13 @@ namespace memoma.Tests
                 app.Finder.SelectedNode = app.Finder.Nodes[0];
                 TabPageList view = app.Lists.SelectedTabPageList;
                 Memoma.SelectRows(view, 0, 1, 2);
-                Memoma.Press(ListOf(view), Keys.Control | Keys.D0);
+                Memoma.Press(Memoma.ListOf(view), Keys.Control | Keys.D0);
                 Assert.Equal(new[] { "one", "three", "two" }, Texts(editTab));
                 Assert.Equal(0, view.ListedMemoDB.Count);
 
                 app.Lists.SelectedTabPageList = editTab;
                 Memoma.SelectRows(editTab, 0);
-                Memoma.Press(ListOf(editTab), Keys.Control | Keys.D);
+                Memoma.Press(Memoma.ListOf(editTab), Keys.Control | Keys.D);
                 Assert.Equal(2, editTab.ListedMemoDB.Count);
 
                 app.Click("選択タブをロック解除するToolStripMenuItem");
@@ -62,11 +57,11 @@ namespace memoma.Tests
                 TabPageList view = app.Lists.SelectedTabPageList;
                 MethodInfo click = typeof(ListView).GetMethod("OnColumnClick", BindingFlags.Instance | BindingFlags.NonPublic);
 
-                click.Invoke(ListOf(view), new object[] { new ColumnClickEventArgs(1) });
+                click.Invoke(Memoma.ListOf(view), new object[] { new ColumnClickEventArgs(1) });
                 Memoma.SelectRows(view, 0);
                 Assert.Equal("the longest memo", view.SelectedMemoTop.Text);
 
-                click.Invoke(ListOf(view), new object[] { new ColumnClickEventArgs(2) });
+                click.Invoke(Memoma.ListOf(view), new object[] { new ColumnClickEventArgs(2) });
                 Memoma.SelectRows(view, 2);
                 Assert.Equal("the longest memo", view.SelectedMemoTop.Text);
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using memoma;
@@ -112,6 +113,22 @@ namespace memoma.Tests
         public Memo MemoWith(string text)
         {
             return Program.All.Memos.Find(m => m.Text == text);
+        }
+
+        /// <summary>木の形。"a(b,c),d"</summary>
+        public static string Shape(TreeNodeCollection nodes)
+        {
+            return string.Join(",", nodes.Cast<TreeNode>().Select(n => n.Nodes.Count == 0 ? n.Text : n.Text + "(" + Shape(n.Nodes) + ")"));
+        }
+
+        public static ListViewEX ListOf(TabPageList tab)
+        {
+            return (ListViewEX)tab.Controls[0];
+        }
+
+        public static RichTextBoxEX EditorOf(TabPageRTBEX tab)
+        {
+            return (RichTextBoxEX)tab.Controls[0];
         }
 
         /// <summary>一覧の index 番目の行を選ぶ (仮想リストビュー)</summary>

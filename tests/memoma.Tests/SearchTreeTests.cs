@@ -11,11 +11,6 @@ namespace memoma.Tests
             return app.Lists.SelectedTabPageList.ListedMemoDB.Memos.Select(m => m.Text).OrderBy(t => t).ToArray();
         }
 
-        private static string Shape(TreeNodeCollection nodes)
-        {
-            return string.Join(",", nodes.Cast<TreeNode>().Select(n => n.Nodes.Count == 0 ? n.Text : n.Text + "(" + Shape(n.Nodes) + ")"));
-        }
-
         private static TreeNode Find(TreeViewEX tree, string text)
         {
             return FindIn(tree.Nodes, text);
@@ -51,7 +46,7 @@ namespace memoma.Tests
 
                 input.Text = "a\\b";
                 Memoma.Press(input, Keys.Return);
-                Assert.Equal(",cats(black)", Shape(app.Finder.Nodes));
+                Assert.Equal(",cats(black)", Memoma.Shape(app.Finder.Nodes));
             }
         }
 
@@ -69,17 +64,17 @@ namespace memoma.Tests
 
                 dialogs.Answer(DialogResult.OK, "do\\gs").Answer(DialogResult.OK, "dogs");
                 app.Click("ノードをリネームToolStripMenuItem");
-                Assert.Equal(",cats", Shape(app.Finder.Nodes));
+                Assert.Equal(",cats", Memoma.Shape(app.Finder.Nodes));
                 app.Click("ノードをリネームToolStripMenuItem");
-                Assert.Equal(",dogs", Shape(app.Finder.Nodes));
+                Assert.Equal(",dogs", Memoma.Shape(app.Finder.Nodes));
                 Assert.Equal(new[] { "dogs" }, Listed(app));
 
                 dialogs.Answer(DialogResult.No);
                 app.Click("ノードを削除ToolStripMenuItem");
-                Assert.Equal(",dogs", Shape(app.Finder.Nodes));
+                Assert.Equal(",dogs", Memoma.Shape(app.Finder.Nodes));
                 dialogs.Answer(DialogResult.Yes);
                 app.Click("ノードを削除ToolStripMenuItem");
-                Assert.Equal("", Shape(app.Finder.Nodes));
+                Assert.Equal("", Memoma.Shape(app.Finder.Nodes));
                 Assert.Equal(0, dialogs.Left);
             }
         }
@@ -124,34 +119,34 @@ namespace memoma.Tests
                 tree.AddNodeToBaseNodes("c");
 
                 Memoma.Press(tree, Keys.Control | Keys.Up);
-                Assert.Equal("a,c,b", Shape(tree.Nodes));
+                Assert.Equal("a,c,b", Memoma.Shape(tree.Nodes));
                 tree.SelectedNode = Find(tree, "a");
                 Memoma.Press(tree, Keys.Control | Keys.Right);
-                Assert.Equal("c(a),b", Shape(tree.Nodes));
+                Assert.Equal("c(a),b", Memoma.Shape(tree.Nodes));
                 Memoma.Press(tree, Keys.Control | Keys.Left);
-                Assert.Equal("c,a,b", Shape(tree.Nodes));
+                Assert.Equal("c,a,b", Memoma.Shape(tree.Nodes));
                 Memoma.Press(tree, Keys.Control | Keys.Down);
-                Assert.Equal("c,b,a", Shape(tree.Nodes));
+                Assert.Equal("c,b,a", Memoma.Shape(tree.Nodes));
 
                 ToolStripStatusLabel status = app.Get<ToolStripStatusLabel>("statusLabel1");
                 Memoma.Press(tree, Keys.Control | Keys.C);
                 tree.SelectedNode = Find(tree, "c");
                 Memoma.Press(tree, Keys.Control | Keys.X);
                 Assert.Equal("[検索ノード]: [a][c]", status.Text);
-                Assert.Equal("b,a", Shape(tree.Nodes));
+                Assert.Equal("b,a", Memoma.Shape(tree.Nodes));
 
                 tree.SelectedNode = Find(tree, "b");
                 Memoma.Press(tree, Keys.Control | Keys.V);
-                Assert.Equal("b(a,c),a", Shape(tree.Nodes));
+                Assert.Equal("b(a,c),a", Memoma.Shape(tree.Nodes));
                 Assert.Equal("", status.Text);
 
                 Memoma.Press(tree, Keys.Control | Keys.X);
                 tree.SelectedNode = tree.Nodes[0];
                 Memoma.Press(tree, Keys.Control | Keys.Alt | Keys.V);
-                Assert.Equal("b(a,c),a", Shape(tree.Nodes));
+                Assert.Equal("b(a,c),a", Memoma.Shape(tree.Nodes));
                 Memoma.Press(tree, Keys.Control | Keys.C);
                 Memoma.Press(tree, Keys.Control | Keys.Shift | Keys.V);
-                Assert.Equal("b(a,c),a,a", Shape(tree.Nodes));
+                Assert.Equal("b(a,c),a,a", Memoma.Shape(tree.Nodes));
 
                 Memoma.Press(tree, Keys.Control | Keys.Delete);
                 Assert.Equal(2, tree.Nodes.Count);
@@ -174,7 +169,7 @@ namespace memoma.Tests
                 tree.CutNode();
 
                 app.Restart();
-                Assert.Equal(",cats(black(small),white),dogs", Shape(app.Finder.Nodes));
+                Assert.Equal(",cats(black(small),white),dogs", Memoma.Shape(app.Finder.Nodes));
             }
         }
     }

@@ -9,11 +9,6 @@ namespace memoma.Tests
 {
     public class WikiTests
     {
-        private static RichTextBoxEX EditorOf(TabPageRTBEX tab)
-        {
-            return (RichTextBoxEX)tab.Controls[0];
-        }
-
         // エディタの index の文字をクリック
         private static void ClickAt(RichTextBoxEX editor, int index)
         {
@@ -38,7 +33,7 @@ namespace memoma.Tests
 
                 Memo home = app.MemoWith("{Home}\nsee [[Title]] or [[Missing]]");
                 app.Wiki.AddMemo(home);
-                RichTextBoxEX editor = EditorOf(app.Editors.EditView(home));
+                RichTextBoxEX editor = Memoma.EditorOf(app.Editors.EditView(home));
                 ClickAt(editor, home.Text.IndexOf("Title") + 2);
                 Assert.Same(title, app.Editors.SelectedTabPageRTBEX.memo);
 
@@ -65,7 +60,7 @@ namespace memoma.Tests
                 app.Wiki.AddMemo(home);
                 app.Wiki.AddMemo(app.MemoWith("{Title}\nbody"));
                 TabPageRTBEX tab = app.Editors.EditView(home);
-                RichTextBoxEX editor = EditorOf(tab);
+                RichTextBoxEX editor = Memoma.EditorOf(tab);
 
                 foreach (int caret in new[] { text.Length, text.IndexOf("[[]]") + 2, text.IndexOf("Ti\n") + 1 })
                 {
@@ -108,7 +103,7 @@ namespace memoma.Tests
 
                 Memo note = app.MemoWith("{Note}\nabout cats here");
                 app.Wiki.AddMemo(note);
-                RichTextBoxEX editor = EditorOf(app.Editors.EditView(note));
+                RichTextBoxEX editor = Memoma.EditorOf(app.Editors.EditView(note));
                 editor.Select(note.Text.IndexOf("cats"), 4);
                 app.Click("選択テキストをタイトルにしてWikiメモにToolStripMenuItem");
                 Assert.Equal("{Note}\nabout [[cats]] here", note.Text);
