@@ -14,7 +14,7 @@ namespace memoma
 		public Form1 form1 = null;
 		public char Delimiter = '\\';		// 検索語の区切り (検索語には使えない)
 		public bool IsAfterEdit;			// ラベル編集の後、検索を一回飛ばす
-		public Stack<TreeNode> TreeNodeClipBoard = new Stack<TreeNode>();
+		private Stack<TreeNode> TreeNodeClipBoard = new Stack<TreeNode>();
 		private FormInputString formInputString = new FormInputString();
 		private TreeNodeStackCustom evtForStackChanged = delegate{};
 
@@ -26,7 +26,7 @@ namespace memoma
 		/// <summary>
 		/// ini ファイルの名前。finder.ini
 		/// </summary>
-		public string IniFileName {
+		private string IniFileName {
 			get {
 				return Path.Combine(Program.IniDataFolderPath, "finder.ini");
 			}
