@@ -99,12 +99,6 @@ namespace memoma.Tests
             Application.DoEvents();
         }
 
-        public static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .Invoke(target, args);
-        }
-
         public string[] TextFiles()
         {
             return Directory.GetFiles(Text, "*.txt");
