@@ -76,6 +76,7 @@ namespace memoma
             textPart.DisplayIndex = 2;
             lengthPart.DisplayIndex = 0;
             lastWriteTimePart.DisplayIndex = 1;
+            SetColumnWidths(false);
 
             //ソートできるようにする
             ColumnClick += new ColumnClickEventHandler(ListViewEX_ColumnClick);
@@ -183,7 +184,12 @@ namespace memoma
         //-----------------------
         private void SetVirtualListSize()
         {
+            BeginUpdate();// 件数と列幅を変えてから一度だけ測る
+            bool wasEmpty = VirtualListSize == 0;
             VirtualListSize = ListedMemoDB.Memos.Count;
+            if (wasEmpty != (VirtualListSize == 0))
+                SetColumnWidths(wasEmpty);
+            EndUpdate();
             ListSizeChanged(this, VirtualListSize);
             this.Refresh();
             GC.Collect();
@@ -416,8 +422,18 @@ namespace memoma
         }
         #endregion
 
+        // Mono の ListView は幅 -2、-1 の列を表示のたびに中身から測り、空の仮想リストでは例外を出す。
+        // 空のあいだは測らない幅にしておき、メモが入ったら測る
+        private void SetColumnWidths(bool measure)
+        {
+            textPart.Width = measure ? -2 : 60;
+            lengthPart.Width = measure ? -2 : 60;
+            lastWriteTimePart.Width = measure ? -1 : 60;
+        }
+
         public void AutoResizeColumnEX()
         {
+            if (VirtualListSize == 0) return;
             AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
         }
     }

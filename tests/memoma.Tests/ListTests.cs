@@ -45,6 +45,19 @@ namespace memoma.Tests
             }
         }
 
+        // 追加したばかりの空の編集タブは、クリック (列幅合わせ) しても取り除ける。Mono は空の仮想リストの列幅を測ると例外を出す
+        [Fact]
+        public void AnEmptyEditorTabIsClickedAndRemoved()
+        {
+            using (Memoma app = new Memoma("one").Start())
+            {
+                app.Click("編集用タブを追加ToolStripMenuItem");
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(app.Lists, new object[] { System.EventArgs.Empty });
+                app.Click("検索編集用タブを取り除くToolStripMenuItem");
+                Assert.DoesNotContain(app.Lists.TabPages.Cast<TabPageList>(), t => t.TabType == TabPageList.TabPageListType.Editor);
+            }
+        }
+
         // 文字数、更新日時の列をクリックするとその順に並ぶ (大きいものが上)
         [Fact]
         public void ColumnClickSortsByLengthAndByLastWriteTime()
