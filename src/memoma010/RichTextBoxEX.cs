@@ -76,10 +76,11 @@ namespace memoma
         }
 
         /// <summary>
-        /// キャレット位置に日時を挿入
+        /// キャレット位置に日時を挿入 (読み取り専用の閲覧タブでは何もしない、TabPageRTBEX.InsertText と同じ)
         /// </summary>
         public void InsertTime()
         {
+            if (ReadOnly) return;
             SelectionLength = 0;
             SelectedText = IOtools.getYearMonthDateHourMinute();
         }

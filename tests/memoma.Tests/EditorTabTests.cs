@@ -33,5 +33,22 @@ namespace memoma.Tests
                 Assert.EndsWith("alpha ", tab.memo.Text);
             }
         }
+
+        // 日時挿入は読み取り専用の閲覧タブでは何もしない (空のときも、メモを表示しているときも)
+        [Fact]
+        public void InsertTimeLeavesTheViewerTabAlone()
+        {
+            using (Memoma app = new Memoma("alpha").Start())
+            {
+                TabPageRTBEX viewer = app.Editors.SelectedTabPageRTBEX;
+                app.Click("日時挿入ToolStripMenuItem");
+                Assert.Equal("", Memoma.EditorOf(viewer).Text);
+
+                app.Editors.QuickView(app.MemoWith("alpha"));
+                app.Click("日時挿入ToolStripMenuItem");
+                Assert.Equal("alpha", Memoma.EditorOf(viewer).Text);
+                Assert.Equal("alpha", viewer.memo.Text);
+            }
+        }
     }
 }
