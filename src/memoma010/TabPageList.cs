@@ -311,6 +311,7 @@ namespace memoma
         public void InsertTabNameOfSelectedMemos() {
             foreach (Memo m in SelectedMemoDB.Memos) {
                 m.Text = TabText + " " + m.Text;
+                m.OverWright();
                 MemoEventArgs arg = new MemoEventArgs();
                 arg.memo = m;
                 MemoChanged(this, arg);
@@ -319,6 +320,7 @@ namespace memoma
         public void InsertTabNameOfAllMemos() {
             foreach (Memo m in listViewEX.listedMemoDB.Memos) {
                 m.Text = TabText + " " + m.Text;
+                m.OverWright();
                 MemoEventArgs arg = new MemoEventArgs();
                 arg.memo = m;
                 MemoChanged(this, arg);

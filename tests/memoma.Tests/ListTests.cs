@@ -58,6 +58,25 @@ namespace memoma.Tests
             }
         }
 
+        // タブ名の挿入 (選択メモ、タブ内全メモ) はメモのファイルに書かれ、再起動しても残る
+        [Fact]
+        public void TabNameInsertedIntoMemosIsWrittenToTheirFiles()
+        {
+            using (Memoma app = new Memoma("one", "two").Start())
+            {
+                app.Click("編集用タブを追加ToolStripMenuItem");
+                TabPageList editTab = app.Lists.SelectedTabPageList;
+                editTab.TabText = "plan";
+                editTab.AddMemo(app.MemoWith("one"));
+                editTab.AddMemo(app.MemoWith("two"));
+                Memoma.SelectRows(editTab, 0);
+                app.Click("選択メモ先頭にタブ名を挿入toolStripMenuItem");
+                app.Click("タブ内全メモ先頭にタブ名を挿入toolStripMenuItem");
+                Assert.Equal("plan plan two", System.IO.File.ReadAllText(System.IO.Path.Combine(app.Text, "memo1.txt")));
+                Assert.Equal("plan one", System.IO.File.ReadAllText(System.IO.Path.Combine(app.Text, "memo0.txt")));
+            }
+        }
+
         // 文字数、更新日時の列をクリックするとその順に並ぶ (大きいものが上)
         [Fact]
         public void ColumnClickSortsByLengthAndByLastWriteTime()
