@@ -578,7 +578,7 @@ namespace memoma
         private void AddNodeToRoot()
         {
             treeViewEX1.AddNodeToBaseNodes(textBox1.Text);
-            AfterAddingNode();
+            AfterAddingNode(textBox1.Text);
         }
 
         public void AddNodeToRootEasy()
@@ -593,13 +593,13 @@ namespace memoma
             else
             {
                 treeViewEX1.AddNodeToBaseNodes(formInputString.InputText);
-                AfterAddingNode();
+                AfterAddingNode(formInputString.InputText);
             }
         }
 
-        private void AfterAddingNode()
+        private void AfterAddingNode(string keyWord)
         {
-            formKeyWordManager.AddKeyWordMinor(textBox1.Text);
+            formKeyWordManager.AddKeyWordMinor(keyWord);
             textBox1.Clear();
         }
 

@@ -54,5 +54,20 @@ namespace memoma.Tests
                 Assert.Equal(new[] { "登録語", "cats" }, listed);
             }
         }
+
+        // 検索 > ノードをルートに追加 (Ctrl+F): ダイアログで入れた検索語が登録される。入力欄に残っている語ではない
+        [Fact]
+        public void TheKeywordOfTheAddNodeDialogIsRegistered()
+        {
+            using (Memoma app = new Memoma("memo").Start())
+            using (Dialogs dialogs = new Dialogs())
+            {
+                app.Get<TextBox>("textBox1").Text = "left\\over";
+                dialogs.Answer(DialogResult.OK, "dogs");
+                app.Click("ノードをルートに追加ToolStripMenuItem");
+                app.Close();
+                Assert.Equal(new[] { "dogs" }, System.IO.File.ReadAllLines(System.IO.Path.Combine(app.Ini, "keywords.ini")));
+            }
+        }
     }
 }
