@@ -575,10 +575,12 @@ namespace memoma
 			if (e.KeyCode == Keys.Right &&
 			    e.Control && e.Shift) {// Ctrl+Shift+Right
 				ExpandAll();
+				return;
 			}
 			if (e.KeyCode == Keys.Left &&
 			    e.Control && e.Shift) {// Ctrl+Shift+Left
 				CollapseAll();
+				return;
 			}
 			if (e.KeyCode == Keys.Up && e.Control) {
 				MoveToUp();

@@ -107,5 +107,26 @@ namespace memoma.Tests
                 Assert.Equal("a(b(c),d)", Memoma.Shape(app.Book.Nodes));
             }
         }
+
+        // Ctrl+Shift+→ / ← はブックを展開・折りたたむだけで、選択ノードを動かさない
+        [Fact]
+        public void CtrlShiftArrowsOnlyExpandAndCollapseTheBook()
+        {
+            using (Memoma app = new Memoma("a", "b", "c").Start())
+            {
+                TreeViewBook book = app.Book;
+                TreeNodeBook a = book.AddMemoToRoot(app.MemoWith("a"));
+                book.AddMemoToANode(a, app.MemoWith("b"));
+                book.AddMemoToANode(a, app.MemoWith("c"));
+                book.SelectedNode = a.Nodes[0];
+
+                Memoma.Press(book, Keys.Control | Keys.Shift | Keys.Right);
+                Assert.Equal("a(b,c)", Memoma.Shape(book.Nodes));
+                Assert.True(a.IsExpanded);
+                Memoma.Press(book, Keys.Control | Keys.Shift | Keys.Left);
+                Assert.Equal("a(b,c)", Memoma.Shape(book.Nodes));
+                Assert.False(a.IsExpanded);
+            }
+        }
     }
 }
