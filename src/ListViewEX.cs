@@ -184,7 +184,7 @@ namespace memoma
         //-----------------------
         private void SetVirtualListSize()
         {
-            BeginUpdate();// 件数と列幅を変えてから一度だけ測る
+            BeginUpdate(); // 件数と列幅を変えてから一度だけ測る
             bool wasEmpty = VirtualListSize == 0;
             VirtualListSize = ListedMemoDB.Memos.Count;
             if (wasEmpty != (VirtualListSize == 0))

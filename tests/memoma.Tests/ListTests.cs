@@ -58,7 +58,7 @@ namespace memoma.Tests
             }
         }
 
-        // タブ名の挿入 (選択メモ、タブ内全メモ) はメモのファイルに書かれ、再起動しても残る
+        // タブ名の挿入 (選択メモ、タブ内全メモ) はメモのファイルに書かれる (再起動してもファイルから読まれる)
         [Fact]
         public void TabNameInsertedIntoMemosIsWrittenToTheirFiles()
         {
