@@ -228,6 +228,7 @@ namespace memoma
         public void ClearListedMemos()
         {
             ListedMemoDB.Memos.Clear();
+            SetVirtualListSize();
         }
         #endregion
 

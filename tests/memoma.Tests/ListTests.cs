@@ -42,6 +42,14 @@ namespace memoma.Tests
                 TabPageList back = app.Lists.TabPages.Cast<TabPageList>().Single(t => t.TabType == TabPageList.TabPageListType.Editor);
                 Assert.Equal("#編集 0: ", back.Text);
                 Assert.Equal(kept, Texts(back));
+
+                // 保存が途中で切れて最後のタブの [END] がなくても起動し、そのタブのメモが戻る
+                app.Close();
+                string ini = System.IO.Path.Combine(app.Ini, "lists.ini");
+                string saved = System.IO.File.ReadAllText(ini);
+                System.IO.File.WriteAllText(ini, saved.Substring(0, saved.LastIndexOf("[END]")));
+                app.Start();
+                Assert.Equal(kept, Texts(app.Lists.TabPages.Cast<TabPageList>().Single(t => t.TabType == TabPageList.TabPageListType.Editor)));
             }
         }
 
@@ -96,6 +104,9 @@ namespace memoma.Tests
                 click.Invoke(Memoma.ListOf(view), new object[] { new ColumnClickEventArgs(2) });
                 Memoma.SelectRows(view, 2);
                 Assert.Equal("the longest memo", view.SelectedMemoTop.Text);
+
+                view.ClearListedMemo();
+                Assert.Equal(0, Memoma.ListOf(view).VirtualListSize);
             }
         }
 

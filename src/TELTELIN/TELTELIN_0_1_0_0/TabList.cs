@@ -551,7 +551,7 @@ namespace memoma
                     NumKeyNum= reader.ReadLine();
                     lockedFlag = reader.ReadLine();
                     memoNames = new List<string>();
-                    while ((fileName = reader.ReadLine()) != "[END]")
+                    while ((fileName = reader.ReadLine()) != null && fileName != "[END]")
                     {
                         memoNames.Add(fileName);
                     }
