@@ -240,9 +240,10 @@ namespace memoma
 					                                      "確認",MessageBoxButtons.YesNo,MessageBoxIcon.Exclamation);
 					if (result != DialogResult.Yes) return;
 				}
-				Memo target = SelectedNodeBook.memo;
+				List<Memo> targets = new List<Memo>();
+				SelectedNodeBook.getChildrenMemos(targets);//子ノードのメモも外れる
 				SelectedNode.Remove();
-				target.IsInBook = false;
+				foreach (Memo target in targets) target.IsInBook = false;
 				SaveTreeNodesToIniFile();
 			}
 		}
@@ -709,6 +710,8 @@ namespace memoma
 								tnb = new TreeNodeBook(FilenameToMemo[texts[0]]);//これをルートにする
 								tmp = tnb;
 								Nodes.Add(tnb);
+							} else {
+								continue;//ルートのメモがない行は読まない
 							}
 						} else {
 							tmp = FindRootNodeWith(texts[0]);
@@ -724,6 +727,7 @@ namespace memoma
 							}
 							if (!changeCurrentLocation) {
 								tmpMemo = Program.All.Memos.Find(memo => memo.FileName == texts[i]);
+								if (tmpMemo == null) continue;//ないメモは飛ばして、その下はいまの場所に付ける
 								newNode = new TreeNodeBook(tmpMemo);//これをよみこんで、今の場所に子にするの
 								tmp.Nodes.Add(newNode);
 								tmp = newNode;
@@ -731,8 +735,6 @@ namespace memoma
 						}
 						ExpandAll();
 					}
-				} else {
-					Nodes.Add(new TreeNode(""));
 				}
 			}
 		}
@@ -909,7 +911,7 @@ namespace memoma
 		{
 			Memo newMemo = form1.AddNewMemo("");
 			AddMemoToSelectedNode(newMemo);
-			newMemo.IsInBook = true;
+			newMemo.IsInBook = IsContainedHere(newMemo);//選択ノードがなければ追加されない
 		}
 		
 		/// <summary>
@@ -930,6 +932,7 @@ namespace memoma
 			TreeNodeBook newNode = null;
 			if (SelectedNode.NextNode != null) {
 				newNode = new TreeNodeBook(newMemo);
+				newMemo.IsInBook = true;
 				if (SelectedNode.Parent == null) {
 					Nodes.Insert(SelectedNode.NextNode.Index,newNode);
 				} else {

@@ -105,6 +105,17 @@ namespace memoma.Tests
 
                 app.Restart();
                 Assert.Equal("a(b(c),d)", Memoma.Shape(app.Book.Nodes));
+
+                // ないメモ: ルートがない行は読まず、途中のないメモは飛ばす。book.ini がなければ空のブック
+                app.Close();
+                string ini = Path.Combine(app.Ini, "book.ini");
+                File.WriteAllLines(ini, new[] { "gone.txt\\memo1.txt", "memo0.txt\\gone.txt\\memo2.txt" });
+                app.Start();
+                Assert.Equal("a(c)", Memoma.Shape(app.Book.Nodes));
+                app.Close();
+                File.Delete(ini);
+                app.Start();
+                Assert.Equal(0, app.Book.Nodes.Count);
             }
         }
 
