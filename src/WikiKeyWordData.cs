@@ -30,6 +30,7 @@ namespace memoma
             for (i = cursorIndex_; -1 <= i; i--)
             {
                 if (i == -1) return;
+                if (i == text.Length) continue; // キャレットがテキストの末尾
                 if (text[i] == '\n' || text[i] == ']') return;
                 if (text[i] == '[')break;
             }

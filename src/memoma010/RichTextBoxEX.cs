@@ -51,7 +51,7 @@ namespace memoma
         /// </summary>
         private void WikiKeyWordGun(int index)
         {
-            if (index < 0 || Text.Length <= index) return; // 末尾では WikiKeyWordData が例外を出す
+            if (index < 0) return;
             WikiKeyWordData data = new WikiKeyWordData(Text, index);
             if (!data.IsExist) return;
 
@@ -66,7 +66,7 @@ namespace memoma
         public void SelectedTextToWikiMemo()
         {
             string title = SelectedText;
-            if (title == "" || !Wiki.CheckTitleInside(title)) return;
+            if (ReadOnly || title == "" || !Wiki.CheckTitleInside(title)) return; // 読み取り専用の閲覧タブでは何もしない
 
             SelectedText = "[[" + title + "]]";
 

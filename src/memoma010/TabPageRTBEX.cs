@@ -98,7 +98,10 @@ namespace memoma
         private Memo _memo;
         public Memo memo {
             get { return _memo; }
-            set { _memo = value;
+            set {
+                if (_memo != null) _memo.MemoTextChanged -= new MemoTextEventDelegate(memo_MemoTextChanged);
+                _memo = value;
+                if (_memo != null) _memo.MemoTextChanged += new MemoTextEventDelegate(memo_MemoTextChanged);
                 UpdateRTB();
             }
         }
@@ -163,15 +166,14 @@ namespace memoma
         public void NumCut(KeyEventArgs e) {
             StringEventArgs sea = new StringEventArgs();
             sea.Text = richTextBoxEX.SelectedText;
-            if (richTextBoxEX.SelectedText != "") {
-                IsEditedAfterSavingMemo = true;
-            } else {
+            if (richTextBoxEX.SelectedText == "") {
                 return;
             }
 
             ShortCutKey sk = new ShortCutKey();
             sk.Key = e.KeyCode;
             if (NumKey.Key == sk.Key) { return; }
+            IsEditedAfterSavingMemo = true;
 
             sea.key = new KeyEventArgs(sk.Key);
             richTextBoxEX.SelectedText = "";
@@ -191,6 +193,7 @@ namespace memoma
         }
         void richTextBoxEX_KeyDown(object sender, KeyEventArgs e) {
             if ((Keys.D0 <= e.KeyCode && e.KeyCode <= Keys.D9 && e.Control) || (Keys.NumPad0 <= e.KeyCode && e.KeyCode <= Keys.NumPad9)) {
+                if (richTextBoxEX.SelectedText != "") e.SuppressKeyPress = true; // 選択テキストを移すときは数字を入力しない
                 NumCut(e);
             }
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Space || e.KeyCode == Keys.Tab) {
@@ -206,7 +209,6 @@ namespace memoma
             IsInitChangeOfMemo = true;
             memo = m;
             TabName = memo.Text;
-            memo.MemoTextChanged+=new MemoTextEventDelegate(memo_MemoTextChanged);
         }
         /// <summary>
         /// RTBとデータの繋がりを再設定する。

@@ -16,13 +16,13 @@ namespace memoma
             stack.Add(t);
         }
         public T PopAndGiveNext() {
-            T o = stack[stack.Count-1];
+            T o = stack.LastOrDefault();
             while (stack.Contains(o)) { stack.Remove(o); }
-            return stack[stack.Count - 1];
+            return stack.LastOrDefault(); // 次がなければ null
         }
         public T RemoveAndGiveLast(T t) {
             while (stack.Contains(t)) { stack.Remove(t); }
-            return stack[stack.Count - 1];
+            return stack.LastOrDefault(); // 残りがなければ null
         }
     }
 }

@@ -31,7 +31,24 @@ namespace memoma.Tests
                 app.Click("日時挿入ToolStripMenuItem");
                 Assert.StartsWith(DateTime.Now.Year + "_", tab.memo.Text);
                 Assert.EndsWith("alpha ", tab.memo.Text);
+
+                // テンキーの数字は選択テキストを移すだけで、数字は入力されない
+                string before = tab.memo.Text;
+                editor.Select(before.IndexOf("alpha"), 5);
+                Memoma.Type(editor, Keys.NumPad5, '5');
+                Assert.Equal(before.Replace("alpha", ""), tab.memo.Text);
+                Assert.Equal("\nbeta\n\nalpha\n", five.memo.Text);
             }
+        }
+
+        // エディタのタブの選択履歴 (UStack) は、残りがなければ null を返す
+        [Fact]
+        public void UStackGivesNullWhenNothingIsLeft()
+        {
+            UStack<string> stack = new UStack<string>();
+            stack.Push("a");
+            Assert.Null(stack.RemoveAndGiveLast("a"));
+            Assert.Null(stack.PopAndGiveNext());
         }
 
         // 日時挿入は読み取り専用の閲覧タブでは何もしない (空のときも、メモを表示しているときも)

@@ -99,6 +99,15 @@ namespace memoma.Tests
             Application.DoEvents();
         }
 
+        /// <summary>キーを押して文字を打つ (WM_KEYDOWN と WM_CHAR)</summary>
+        public static void Type(Control control, Keys key, char c)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero) });
+            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x102, (IntPtr)c, IntPtr.Zero) });
+            Application.DoEvents();
+        }
+
         public string[] TextFiles()
         {
             return Directory.GetFiles(Text, "*.txt");
