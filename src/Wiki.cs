@@ -146,6 +146,12 @@ namespace memoma
         {
             if (!Dic.ContainsKey(oldWikiTitle)) return;
 
+            if (newWikiTitle == "" || !CheckTitleInside(newWikiTitle))
+            {
+                MessageBox.Show("Wiki メモのタイトルに空白と [,],{,} は使えません");
+                return;
+            }
+
             if (newWikiTitle != oldWikiTitle && Dic.ContainsKey(newWikiTitle))
             {
                 MessageBox.Show("すでに同名の Wiki メモがあります");

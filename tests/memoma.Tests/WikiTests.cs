@@ -121,6 +121,10 @@ namespace memoma.Tests
                 ListViewEX wikiList = (ListViewEX)app.Wiki.Controls[0];
                 int row = wikiList.VirtualListSize - 1 - wikiList.ListedMemoDB.Memos.IndexOf(cats);
                 wikiList.SelectedIndices.Add(row);
+                dialogs.Answer(DialogResult.OK, "big dogs").Answer(DialogResult.OK);
+                app.Click("wikiタイトルをリネームToolStripMenuItem");
+                Assert.Same(cats, app.Wiki.FindWikiMemo("cats"));
+                Assert.StartsWith("{cats}\n", cats.Text);
                 dialogs.Answer(DialogResult.OK, "dogs");
                 app.Click("wikiタイトルをリネームToolStripMenuItem");
                 Assert.Same(cats, app.Wiki.FindWikiMemo("dogs"));
@@ -131,6 +135,27 @@ namespace memoma.Tests
                 Assert.Null(app.Wiki.FindWikiMemo("dogs"));
                 Assert.False(cats.IsWiki);
                 Assert.Equal(0, dialogs.Left);
+            }
+        }
+
+        // 閲覧タブは、一覧で選んで表示しているメモのリネームに従い、前に表示していたメモの編集には従わない
+        [Fact]
+        public void TheViewerFollowsOnlyTheMemoItShows()
+        {
+            using (Memoma app = new Memoma("{Cat}\nbody", "other").Start())
+            using (new Dialogs().Answer(DialogResult.OK, "Dog"))
+            {
+                Memo cat = app.MemoWith("{Cat}\nbody");
+                app.Wiki.AddMemo(cat);
+                app.Editors.QuickView(app.MemoWith("other"));
+                app.Get<TabControl>("tabControlFinderBook").SelectedIndex = 2;
+                ((ListViewEX)app.Wiki.Controls[0]).SelectedIndices.Add(0);
+                Application.DoEvents();
+                app.Click("wikiタイトルをリネームToolStripMenuItem");
+                Assert.Equal("{Dog}\nbody", Memoma.EditorOf(app.Editors.SelectedTabPageRTBEX).Text);
+
+                Memoma.EditorOf(app.Editors.EditView(app.MemoWith("other"))).SelectedText = "new ";
+                Assert.Equal("{Dog}\nbody", cat.Text);
             }
         }
     }
