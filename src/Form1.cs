@@ -479,6 +479,7 @@ namespace memoma
             {
                 // テキストデータフォルダの作成エラー
                 MessageBox.Show("TextDataFolderCreationError");
+                return;
             }
 
             initMessage("メモファイル 読み込み中");
@@ -586,7 +587,7 @@ namespace memoma
             LeftTabMode = Mode.Finder;
 
             formInputString.InputText = "";
-            if (formInputString.Show("キーワード入力 (\\不可)") != DialogResult.OK)
+            if (formInputString.Show("キーワード入力 (\\不可)") != DialogResult.OK || IsWithForbbidenSymbolsForSearchTree(formInputString.InputText))
             {
                 return;
             }

@@ -66,10 +66,13 @@ namespace memoma
             e.SuppressKeyPress = true;
 
             string keyWord = textBoxNewKeyWord.Text;
-            if (keyWord == "" || keyWords.Contains(keyWord)) return;
-            keyWords.Insert(0, keyWord);
-            checkedListBoxKeyWords.Items.Insert(0, keyWord);
-            checkedListBoxKeyWords.SetItemChecked(0, true);
+            if (keyWord == "") return;
+            if (!keyWords.Contains(keyWord))
+            {
+                keyWords.Insert(0, keyWord);
+                checkedListBoxKeyWords.Items.Insert(0, keyWord);
+            }
+            checkedListBoxKeyWords.SetItemChecked(checkedListBoxKeyWords.Items.IndexOf(keyWord), true); // あるものは選ぶだけ
             textBoxNewKeyWord.Clear();
         }
 

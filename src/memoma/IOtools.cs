@@ -21,7 +21,7 @@ namespace memoma
             {
                 throw new FieldAccessException("Folder Name is empty.");
             }
-            if (!Directory.Exists(Path.Combine(IOtools.ExePath, folderName)))
+            if (!Directory.Exists(folderName))
             {
                 Directory.CreateDirectory(folderName);
             }

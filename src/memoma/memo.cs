@@ -382,7 +382,7 @@ namespace memoma
             
             Stack<Memo> mStack=new Stack<Memo>();
             foreach(Memo m in mdb.Memos) {mStack.Push(m); } // スタックに入れて逆順にする
-            foreach(Memo m in mdb.Memos){
+            foreach(Memo m in mStack){
                 sb.Append(m.Text + "\n\n" + separator);
                 Remove(m);
                 Program.All.Remove(m);
