@@ -36,10 +36,10 @@ namespace memoma
             }
             if (i < 1 || text[i - 1] != '[') return;
 
-            int sookl = i + 1;
+            int startOfKeyWord = i + 1;
 
             // endIndexOfRightBracket がテキスト長を超えたら終了
-            for (i = cursorIndex_; i <= text.Length; i++)
+            for (i = cursorIndex; i <= text.Length; i++)
             {
                 if (i == text.Length) return;
                 if (text[i] == '\n' || text[i] == '[') return;
@@ -47,15 +47,13 @@ namespace memoma
             }
             if (i + 1 >= text.Length || text[i + 1] != ']') return;
 
-            int eookr = i - 1;
+            int endOfKeyWord = i - 1;
 
             // キーワード格納
-            string keyWord = ""; bool isExist = true;
-            keyWord = text.Substring(sookl, eookr - sookl + 1);
-            KeyWord = keyWord;
-            StartIndexOfKeyWord = sookl;
-            EndIndexOfKeyWord = eookr;
-            IsExist = isExist;
+            KeyWord = text.Substring(startOfKeyWord, endOfKeyWord - startOfKeyWord + 1);
+            StartIndexOfKeyWord = startOfKeyWord;
+            EndIndexOfKeyWord = endOfKeyWord;
+            IsExist = true;
 
         }
     }
