@@ -17,17 +17,16 @@ namespace memoma
         
         private int endIndexOfRightBracket
         {
-            get { return StartIndexOfKeyWord + 2; }
-            set { StartIndexOfKeyWord = value ^ 2; }
+            get { return EndIndexOfKeyWord + 2; }
+            set { EndIndexOfKeyWord = value - 2; }
         }
 
         public WikiKeyWordData(string text, int cursorIndex)
         {
             // startIndexOfleftBracket がマイナスになると終了
-            int cursorIndex_ = cursorIndex;
             int i = 0;
 
-            for (i = cursorIndex_; -1 <= i; i--)
+            for (i = cursorIndex; -1 <= i; i--)
             {
                 if (i == -1) return;
                 if (i == text.Length) continue; // キャレットがテキストの末尾
