@@ -499,49 +499,49 @@ namespace memoma
                         string loaded = sr.ReadToEnd();
                         sr.Close();
 
-                        Memo viewmodel = new Memo(loaded, Path.GetFileName(filename));
-                        viewmodel.LastWriteTime = File.GetLastWriteTime(Path.Combine(Program.TextDataFolderPath, viewmodel.FileName));
+                        Memo memo = new Memo(loaded, Path.GetFileName(filename));
+                        memo.LastWriteTime = File.GetLastWriteTime(Path.Combine(Program.TextDataFolderPath, memo.FileName));
 
-                        All.Add(viewmodel);
-                        FilenameToMemo.Add(viewmodel.FileName, viewmodel);
+                        All.Add(memo);
+                        FilenameToMemo.Add(memo.FileName, memo);
                         Application.DoEvents();
 
                         // メモファイルが
                         // ・Wikiメモだったら
                         foreach (string fileWiki in wikiFileList)
                         {
-                            if (fileWiki == viewmodel.FileName)
+                            if (fileWiki == memo.FileName)
                             {
-                                viewmodel.IsWiki = true;
-                                this.wiki1.AddMemo(viewmodel);
+                                memo.IsWiki = true;
+                                this.wiki1.AddMemo(memo);
 
-                                string title = Wiki.GetTitle(viewmodel);
+                                string title = Wiki.GetTitle(memo);
                                 if (title == "")
                                 {
                                     System.Windows.Forms.MessageBox.Show("Wikiメモ名がなぜか空列です");
                                 }
 
-                                viewmodel.WikiTitle = title;
+                                memo.WikiTitle = title;
                             }
                             Application.DoEvents();
                         }
-                        if (viewmodel.IsWiki)
+                        if (memo.IsWiki)
                         {
-                            wikiFileList.Remove(viewmodel.FileName);
+                            wikiFileList.Remove(memo.FileName);
                         }
 
                         // ・xmlのブックツリーに登録されてたら
                         foreach (string fileInBook in bookFileList)
                         {
-                            if (fileInBook == viewmodel.FileName)
+                            if (fileInBook == memo.FileName)
                             {
-                                viewmodel.IsInBook = true;
+                                memo.IsInBook = true;
                             }
                             Application.DoEvents();
                         }
-                        if (viewmodel.IsInBook)
+                        if (memo.IsInBook)
                         {
-                            bookFileList.Remove(viewmodel.FileName);
+                            bookFileList.Remove(memo.FileName);
                         }
 
                         linenum++;
