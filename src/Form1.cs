@@ -632,7 +632,7 @@ namespace memoma
 
         private bool IsWithForbbidenSymbolsForSearchTree(string s)
         {
-            return s.Contains('\\');
+            return s.Contains(treeViewEX1.Delimiter);
         }
 
         private void SettingSaver()
