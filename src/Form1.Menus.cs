@@ -5,7 +5,6 @@ namespace memoma {
 	using System.Linq;
 	using System.Text;
 	using System.Windows.Forms;
-	using System.Diagnostics.Eventing;
 
 	public partial class Form1 : Form {
 
@@ -780,7 +779,7 @@ namespace memoma {
 			}
 
 			if( tabList1.SelectedTabSelectedMemoDB == null ) {
-				return ; ;
+				return ;
 			}
 
 			foreach( Memo mm in tabList1.SelectedTabSelectedMemoDB.Memos ) {
@@ -1059,8 +1058,7 @@ namespace memoma {
 			memoDB.Memos.AddRange( tabList1.SelectedTabSelectedMemoDB.Memos ) ;
 			e.memoDB = memoDB ;
 			var sck = new ShortCutKey( i ) ;
-			var key = new KeyEventArgs( sck.Key ) ;
-			e.key = key ;
+			e.key = new KeyEventArgs( sck.Key ) ;
 
 			tabList1.TabList_NumberKeyClicked( this , e ) ;
 		}
