@@ -101,7 +101,7 @@ namespace memoma
             Set<Set<T>> SetPlus = new Set<Set<T>>();
             List<T> AvList = new List<T>();
             AvList.AddRange(A);
-            int power = (int)Math.Pow(2, (double)AvList.Count);
+            int power = (int)Math.Pow(2, AvList.Count);
 
             for (int i = 0; i < power; i++)
             {

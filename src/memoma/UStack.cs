@@ -12,7 +12,7 @@ namespace memoma
                 stack.Add(t);
                 return;
             }
-            if ((T)stack[stack.Count - 1] == t) { return; }
+            if (stack[stack.Count - 1] == t) { return; }
             stack.Add(t);
         }
         public T PopAndGiveNext() {
