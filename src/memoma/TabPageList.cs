@@ -154,8 +154,7 @@ namespace memoma
         /// <returns></returns>
         private string searchStringsToTitleString() {
             StringBuilder sb = new StringBuilder();
-            List<string> copysearchStrings = searchStrings;
-            foreach (string s in copysearchStrings) {
+            foreach (string s in searchStrings) {
                 sb.Append("[" + s + "]");
             }
             sb.Append("(" + ListedMemoDB.Count.ToString() + ")");
