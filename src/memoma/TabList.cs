@@ -111,8 +111,7 @@ namespace memoma
             //もし何も変わっていなければ何もしない。
             if (SelectedTabPageList.NumKey.Number == key.Number) { return; }
 
-            KeyEventArgs key_e = new KeyEventArgs(key.Key);
-            e.key = key_e;
+            e.key = new KeyEventArgs(key.Key);
             TabList_NumberKeyClicked(this, e);
         }
         
@@ -268,8 +267,7 @@ namespace memoma
             //登録されているMemoのファイル名から、DBから一致するMemoを見つけてくる
             foreach (string eachName in fileNames)
             {
-                List<Memo> memos = All.Memos;
-                Memo memoFound = memos.Find(memo=>memo.FileName==eachName);
+                Memo memoFound = All.Memos.Find(memo=>memo.FileName==eachName);
                 if(memoFound!=null)
                 {
                     tpl.AddMemo(memoFound);//見つけたメモを登録する。
@@ -688,8 +686,7 @@ namespace memoma
             if (SelectedTab == null) { return null; }
             fs.InputText="---";
             if (fs.Show("区切り文字列を入力") != DialogResult.OK) { return null; }
-            MemoDB ret = SelectedTabPageList.DivideMemo(fs.InputText,lockedMemo);    
-            return ret;
+            return SelectedTabPageList.DivideMemo(fs.InputText,lockedMemo);
         }
 
         public void RemoveMemoFromAllTabs(Memo m)
