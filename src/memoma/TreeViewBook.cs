@@ -433,11 +433,11 @@ namespace memoma
 		/// <param name="copied"></param>
 		public void CopySubtreeNodesRecursion(TreeNode original, TreeNode copied)
 		{
-			TreeNode bar;
+			TreeNode copiedItem;
 			foreach (TreeNode item in original.Nodes) {
-				bar = new TreeNode(item.Text);
-				copied.Nodes.Add(bar);
-				CopySubtreeNodesRecursion(item, bar);
+				copiedItem = new TreeNode(item.Text);
+				copied.Nodes.Add(copiedItem);
+				CopySubtreeNodesRecursion(item, copiedItem);
 			}
 		}
 		
@@ -465,9 +465,9 @@ namespace memoma
 		/// </summary>
 		private void stackEventGun()
 		{
-			TreeNodeStackEventArgs tsesh = new TreeNodeStackEventArgs();// イベントを作る
-			tsesh.status = getStatusOfStack();
-			evtForStackChanged(this, tsesh);// イベントを投げる
+			TreeNodeStackEventArgs e = new TreeNodeStackEventArgs();// イベントを作る
+			e.status = getStatusOfStack();
+			evtForStackChanged(this, e);// イベントを投げる
 			SaveTreeNodesToIniFile();
 		}
 
@@ -631,8 +631,7 @@ namespace memoma
 		{
 			if (!Directory.Exists(Program.IniDataFolderPath)) Directory.CreateDirectory(Program.IniDataFolderPath);
 			using (StreamWriter sw = new StreamWriter(IniFileName)) {
-				List<TreeNodeBook> tmp = AllLeaves;
-				foreach (TreeNodeBook item in tmp) {
+				foreach (TreeNodeBook item in AllLeaves) {
 					sw.WriteLine(item.FullPathOfMemo);
 				}
 				sw.Close();
