@@ -88,7 +88,7 @@ namespace memoma
         }
 
 
-        public string filenamePickUp = Path.Combine(Program.IniDataFolderPath, "editors.ini");
+        public string IniFileName = Path.Combine(Program.IniDataFolderPath, "editors.ini");
         private UStack<TabPageRTBEX> EditViewStack = new UStack<TabPageRTBEX>();
 
         
@@ -406,7 +406,7 @@ namespace memoma
             if (!Directory.Exists(Program.IniDataFolderPath)) {
                 Directory.CreateDirectory(Program.IniDataFolderPath); // iniデータ用のディレクトリがない場合は作る
             }
-            using (StreamWriter sw = new StreamWriter(filenamePickUp))
+            using (StreamWriter sw = new StreamWriter(IniFileName))
             {
                 sw.WriteLine(saveDataMaker());
                 sw.Flush();
@@ -431,8 +431,8 @@ namespace memoma
         public void LoadData()
         {
             if (!Directory.Exists(Program.IniDataFolderPath)) { return; }
-            if (!File.Exists(filenamePickUp)) { return; }
-            using (StreamReader sr = new StreamReader(filenamePickUp))
+            if (!File.Exists(IniFileName)) { return; }
+            using (StreamReader sr = new StreamReader(IniFileName))
             {
                 List<Memo> mds = this.ShownMemos.Memos;
 
