@@ -14,7 +14,7 @@ namespace memoma.Tests
             editor.SelectedText = text.Substring(1);
         }
 
-        // ジョブ8: 新規メモをルート・子・次ノードに追加。ノード名はメモの先頭20文字で編集に従い、タブと一覧に ■ が付く。book.ini から戻る
+        // 新規メモをルート・子・次ノードに追加。ノード名はメモの先頭20文字で編集に従い、タブと一覧に ■ が付く。book.ini から戻る
         [Fact]
         public void NewMemosInTheBookFollowTheirTextAndComeBackAfterARestart()
         {

@@ -7,7 +7,7 @@ namespace memoma.Tests
 {
     public class EditorTabTests
     {
-        // ジョブ4: ロックしたタブは # が付いて閉じない。Ctrl+数字で選択テキストをその番号のタブ (なければ作る) に移す。日時挿入はキャレット位置
+        // ロックしたタブは # が付いて閉じない。Ctrl+数字で選択テキストをその番号のタブ (なければ作る) に移す。日時挿入はキャレット位置
         [Fact]
         public void LockNumberedMoveAndInsertTime()
         {

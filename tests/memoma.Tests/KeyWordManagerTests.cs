@@ -6,7 +6,7 @@ namespace memoma.Tests
 {
     public class KeyWordManagerTests
     {
-        // ジョブ10: 検索語と、ダイアログで登録したキーワードが並ぶ。OK で選んだものがエディタに入り、キャンセルでは何も入らない。再起動しても残る
+        // 検索語と、ダイアログで登録したキーワードが並ぶ。OK で選んだものがエディタに入り、キャンセルでは何も入らない。再起動しても残る
         [Fact]
         public void PickedKeywordsGoIntoTheEditorAndAreKept()
         {

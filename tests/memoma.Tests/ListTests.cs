@@ -12,7 +12,7 @@ namespace memoma.Tests
             return tab.ListedMemoDB.Memos.Select(m => m.Text).OrderBy(t => t).ToArray();
         }
 
-        // ジョブ6: 編集用タブを追加、Ctrl+数字で選択メモをその番号の編集タブへ移す、Ctrl+D で取り除く、ロック。lists.ini から戻る
+        // 編集用タブを追加、Ctrl+数字で選択メモをその番号の編集タブへ移す、Ctrl+D で取り除く、ロック。lists.ini から戻る
         [Fact]
         public void EditorListTabsTakeMemosByNumberAndComeBackAfterARestart()
         {

@@ -7,7 +7,7 @@ namespace memoma.Tests
 {
     public class MemoFileTests
     {
-        // ジョブ2: 新規メモはテキストフォルダのファイルになり、エディタのタブで開き、履歴に並ぶ
+        // 新規メモはテキストフォルダのファイルになり、エディタのタブで開き、履歴に並ぶ
         [Fact]
         public void NewMemoIsAFileOpenInTheEditorAndListedInHistory()
         {
@@ -23,7 +23,7 @@ namespace memoma.Tests
             }
         }
 
-        // ジョブ3: エディタで書いたメモは上書き保存でファイルに、閉じるときにも保存される
+        // エディタで書いたメモは上書き保存でファイルに、閉じるときにも保存される
         [Fact]
         public void EditedMemoIsSavedByOverwriteAndOnClose()
         {
@@ -48,7 +48,7 @@ namespace memoma.Tests
             }
         }
 
-        // ジョブ7: ゴミ箱に移動は確認のあと、ロックされていないメモのファイルを recycle に移す
+        // ゴミ箱に移動は確認のあと、ロックされていないメモのファイルを recycle に移す
         [Fact]
         public void RecycleMovesUnlockedMemosAndSparesALockedOne()
         {
@@ -70,7 +70,7 @@ namespace memoma.Tests
             }
         }
 
-        // ジョブ7: 分割は区切りごとに新しいファイルを作り、元のメモを recycle に移す
+        // 分割は区切りごとに新しいファイルを作り、元のメモを recycle に移す
         [Fact]
         public void DivideMakesAFilePerPartAndRecyclesTheOriginal()
         {
@@ -86,7 +86,7 @@ namespace memoma.Tests
             }
         }
 
-        // ジョブ7: 合併は選んだメモを1つのファイルにする
+        // 合併は選んだメモを1つのファイルにする
         [Fact]
         public void CombineJoinsTheSelectedMemosIntoOneFile()
         {

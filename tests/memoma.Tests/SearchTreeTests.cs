@@ -27,7 +27,7 @@ namespace memoma.Tests
             return null;
         }
 
-        // ジョブ5: 入力欄で Enter はルート、Ctrl+Enter は子に検索語を足し、その AND 検索が閲覧タブに出る。\ を含む語は入らない
+        // 入力欄で Enter はルート、Ctrl+Enter は子に検索語を足し、その AND 検索が閲覧タブに出る。\ を含む語は入らない
         [Fact]
         public void EnterAddsRootCtrlEnterAddsChildAndTheSearchIsListed()
         {

@@ -7,7 +7,7 @@ namespace memoma.Tests
 {
     public class StartTests
     {
-        // ジョブ1: 起動するとテキストフォルダのメモがすべて読み込まれ、空のルートノードの検索で一覧に出る
+        // 起動するとテキストフォルダのメモがすべて読み込まれ、空のルートノードの検索で一覧に出る
         [Fact]
         public void StartLoadsEveryMemoAndTheEmptyRootNodeListsThem()
         {
@@ -25,7 +25,7 @@ namespace memoma.Tests
             }
         }
     
-        // ジョブ1: 起動中ウィンドウに書いたテキストは新規メモになる。エディタのタブ (番号、ロック) は editors.ini から戻る
+        // 起動中ウィンドウに書いたテキストは新規メモになる。エディタのタブ (番号、ロック) は editors.ini から戻る
         [Fact]
         public void StartupWindowTextBecomesAMemoAndEditorTabsComeBack()
         {

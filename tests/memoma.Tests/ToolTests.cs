@@ -5,7 +5,7 @@ namespace memoma.Tests
 {
     public class ToolTests
     {
-        // ジョブ11: 検索/ブック/Wiki タブを切り替え (Ctrl+Y) は3つのタブを順に回る。バージョン情報はダイアログで出る
+        // 検索/ブック/Wiki タブを切り替え (Ctrl+Y) は3つのタブを順に回る。バージョン情報はダイアログで出る
         [Fact]
         public void TabSwitchCyclesAndVersionShowsADialog()
         {

@@ -18,7 +18,7 @@ namespace memoma.Tests
             Application.DoEvents();
         }
 
-        // ジョブ9: 新規 Wiki メモ作成 (空白のある名前は聞きなおす)、[[名前]] をクリックするとそのメモ、ないものは {名前} のメモを作る。wiki.ini から戻る
+        // 新規 Wiki メモ作成 (空白のある名前は聞きなおす)、[[名前]] をクリックするとそのメモ、ないものは {名前} のメモを作る。wiki.ini から戻る
         [Fact]
         public void NewWikiMemoLinkClicksAndRestart()
         {
