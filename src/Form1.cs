@@ -325,13 +325,13 @@ namespace memoma
             initMessage("キーワード管理 初期化中");
             formKeyWordManager.LoadData();
 
-            var arg = this.formInit.RTBText;
+            var initText = this.formInit.RTBText;
 
             this.formInit.Close();
             this.tabList1.SelectedTab = this.tabList1.tabRecent;
             ResumeLayout();
 
-            if (arg != "") AddNewMemo(arg);
+            if (initText != "") AddNewMemo(initText);
 
             foreach (TabPageRTBEX target in tabRTBEX1.TabPages)
             {
