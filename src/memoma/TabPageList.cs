@@ -292,8 +292,8 @@ namespace memoma
             if (SelectedMemoDB == null) { return null; }
 
             MemoDB delableDB = new MemoDB();
-            List<Memo> selSML = new List<Memo>(SelectedMemoDB.Memos);
-            foreach (Memo sm in selSML) {
+            List<Memo> selectedMemos = new List<Memo>(SelectedMemoDB.Memos);
+            foreach (Memo sm in selectedMemos) {
                 if (!lockedMemos.Memos.Contains(sm)) {
                     sm.MoveMemoFile(Program.TextDataFolderPath, Program.RecycleDataFolderPath);
                     All.Remove(sm);
